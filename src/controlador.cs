@@ -155,7 +155,7 @@ public class controlador : MonoBehaviour {
 					// always ends the fight.
 					if(transform.position.y<-20){
 				 vida=vida-500f;
-					barravida.vida2=barravida.vida2-300;
+					barravida.vida=barravida.vida-300;
 					}
 					y=transform.position.y;
 					x=transform.position.x;
@@ -282,7 +282,7 @@ public class controlador : MonoBehaviour {
 
 
 				//Correr
-				if(!golpe1 && !golpe2 && !golpe3 && !golpe4 && !golpeado && !caido && !kameja){ 
+				if(!golpe1 && !golpe2 && !golpe3 && !golpe4 && !golpeado && !caido && !disparo){ 
 						if (x > game.xe-2f && x <game.xe-1f) {
 							corriendo=false;
 							animacion.SetBool ("atras", false);

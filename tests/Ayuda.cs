@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
 
@@ -19,6 +20,19 @@ public abstract class Ayuda {
 		SceneManager.LoadScene(escena);
 		Comando("wait 0.02");
 	}
+
+	// A fight of scene 1, a second after it starts: the fighters stand face to face.
+	protected static void Pelea() {
+		Abrir(1);
+		Comando("wait 1");
+	}
+
+	protected static GameObject Objeto(string nombre) { return GameObject.escena.Find(g => g.name == nombre); }
+
+	protected static bool Anim(string objeto, string nombre) { return Objeto(objeto).GetComponent<Animator>().GetBool(nombre); }
+
+	// Width of a HUD bar as OnGUI drew it in the last frame.
+	protected static float Ancho(string caja) { return GUI.dibujado.Find(d => d.Key == "Box " + caja).Value.width; }
 
 	// What the host and the game print while the action runs.
 	protected static string Salida(Action accion) {
