@@ -18,6 +18,7 @@ public class interistitial : MonoBehaviour {
 		game.anuncio=false;
 		game.activado = false;
 		RequestInterstitial ();
+		RequestBanner ();
 	}
 
 
