@@ -31,6 +31,11 @@ public abstract class Ayuda {
 
 	protected static bool Anim(string objeto, string nombre) { return Objeto(objeto).GetComponent<Animator>().GetBool(nombre); }
 
+	// Runs frames until the enemy's own random roll sets that animation, 20 s at most.
+	protected static void Esperar(string objeto, string nombre) {
+		for (int i = 0; i < 1000 && !Anim(objeto, nombre); i++) Comando("wait 0.02");
+	}
+
 	// Width of a HUD bar as OnGUI drew it in the last frame.
 	protected static float Ancho(string caja) { return GUI.dibujado.Find(d => d.Key == "Box " + caja).Value.width; }
 

@@ -28,7 +28,7 @@ public class EnemigoTests : Ayuda {
 		Assert.Equal(5, dano);
 		Comando("hit enemy PurpleTrailParticlesMobile(Clone)");
 		Assert.Equal(dano, barravida.vida2);
-		for (int i = 0; i < 1000 && !Anim("enemy", "cubrio"); i++) Comando("wait 0.02");
+		Esperar("enemy", "cubrio");
 		Comando("hit enemy Blade_Male_Weapon2");
 		Assert.Equal(dano, barravida.vida2);
 	}

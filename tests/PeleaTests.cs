@@ -105,7 +105,7 @@ public class PeleaTests : Ayuda {
 	[Fact]
 	public void ElEspecialDelEnemigoQuitaVeinte() {
 		Pelea();
-		for (int i = 0; i < 1000 && !Anim("enemy", "especial"); i++) Comando("wait 0.02");
+		Esperar("enemy", "especial");
 		Assert.Equal(300, barravida.vida);
 		Comando("wait 0.02");
 		Assert.Equal(280, barravida.vida);
