@@ -51,6 +51,7 @@ namespace GoogleMobileAds.Api
 		public event EventHandler<EventArgs> OnAdLeavingApplication;
 		protected string adUnitId;
 		protected string forma = "";
+		protected bool cargado;
 
 		protected void Avisar(string suceso)
 		{
@@ -60,12 +61,11 @@ namespace GoogleMobileAds.Api
 		// Serves a blank ad at once.
 		public void LoadAd(AdRequest request)
 		{
-			Cargado();
+			cargado = true;
 			Avisar("loaded: blank" + forma);
 			OnAdLoaded?.Invoke(this, EventArgs.Empty);
 		}
 
-		protected virtual void Cargado() { }
 		protected void Abierto() { OnAdOpening?.Invoke(this, EventArgs.Empty); }
 	}
 
@@ -84,11 +84,7 @@ namespace GoogleMobileAds.Api
 
 	public class InterstitialAd : Anuncio
 	{
-		private bool cargado;
-
 		public InterstitialAd(string adUnitId) { this.adUnitId = adUnitId; }
-
-		protected override void Cargado() { cargado = true; }
 
 		public bool IsLoaded() { return cargado; }
 
