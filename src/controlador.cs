@@ -339,7 +339,7 @@ public class controlador : MonoBehaviour {
 
 							// Only a downward swipe fires the special; an upward one does nothing.
 							if (DireccionSwip < 0f) {
-								if (!especial && poder > 50) {
+								if (!especial && poder >= 100) {
 									especial = true;
 									animacion.SetBool ("especial", true);
 									poder = poder - 100;

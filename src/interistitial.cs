@@ -9,7 +9,7 @@ public class interistitial : MonoBehaviour {
 	private InterstitialAd interstitial;
 		// Use this for initialization
 	void Update () {
-		if (game.anuncio && !game.activado) {
+		if (game.anuncio && !game.activado && interstitial.IsLoaded ()) {
 			interstitial.Show ();
 			game.activado=true;
 		}
@@ -19,6 +19,10 @@ public class interistitial : MonoBehaviour {
 		game.activado = false;
 		RequestInterstitial ();
 		RequestBanner ();
+	}
+	void OnDestroy () {
+		interstitial.Destroy ();
+		bannerView.Destroy ();
 	}
 
 

@@ -67,6 +67,7 @@ namespace GoogleMobileAds.Api
 		}
 
 		protected void Abierto() { OnAdOpening?.Invoke(this, EventArgs.Empty); }
+		public void Destroy() { Avisar("destroyed"); }
 	}
 
 	public class BannerView : Anuncio
@@ -79,7 +80,6 @@ namespace GoogleMobileAds.Api
 
 		public void Show() { Avisar("shown"); }
 		public void Hide() { Avisar("hidden"); }
-		public void Destroy() { Avisar("destroyed"); }
 	}
 
 	public class InterstitialAd : Anuncio
