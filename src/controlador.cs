@@ -166,7 +166,7 @@ public class controlador : MonoBehaviour {
 					kamet=kamet+1f*Time.deltaTime;
 					if(kamet>1.1f){
 						
-						pbzoca2=(GameObject)Instantiate(bzoca2,new Vector3(transform.position.x+1f,transform.position.y+1f,-8),transform.rotation);
+						pbzoca2=Instantiate(bzoca2,new Vector3(transform.position.x+1f,transform.position.y+1f,-8),transform.rotation);
 						kamet=0f;
 						disparo=false;
 							animacion.SetBool ("kameja", false);
@@ -313,7 +313,7 @@ public class controlador : MonoBehaviour {
 							animacion.SetBool ("cubrir", true);
 							cubrio=true;
 
-							pecubriendo=(GameObject)Instantiate(ecubriendo,new Vector3(transform.position.x,transform.position.y,-8),transform.rotation );
+							pecubriendo=Instantiate(ecubriendo,new Vector3(transform.position.x,transform.position.y,-8),transform.rotation );
 						 }
 						return;
 						}
@@ -474,7 +474,7 @@ public class controlador : MonoBehaviour {
 			barravida.vida=barravida.vida-5;
 			animacion.SetBool ("run", false);
 			//Animacion de golpeado
-			Psangre=(GameObject)Instantiate(Sangre, new Vector3(transform.position.x,transform.position.y+2f,-8f), transform.rotation);
+			Psangre=Instantiate(Sangre, new Vector3(transform.position.x,transform.position.y+2f,-8f), transform.rotation);
 			golpeado=true;
 			corriendo=false;
 		}
@@ -483,7 +483,7 @@ public class controlador : MonoBehaviour {
 			barravida.vida=barravida.vida-5;
 			animacion.SetBool ("run", false);
 			//Animacion de golpeado
-			Psangre=(GameObject)Instantiate(Sangre, new Vector3(transform.position.x,transform.position.y+2f,-8f), transform.rotation);
+			Psangre=Instantiate(Sangre, new Vector3(transform.position.x,transform.position.y+2f,-8f), transform.rotation);
 			golpeado=true;
 			corriendo=false;
 		}
@@ -492,7 +492,7 @@ public class controlador : MonoBehaviour {
 			barravida.vida=barravida.vida-5;
 			animacion.SetBool ("run", false);
 			//Animacion de golpeado
-			Psangre=(GameObject)Instantiate(Sangre, new Vector3(transform.position.x,transform.position.y+2f,-8f), transform.rotation);
+			Psangre=Instantiate(Sangre, new Vector3(transform.position.x,transform.position.y+2f,-8f), transform.rotation);
 			golpeado=true;
 			corriendo=false;
 		}

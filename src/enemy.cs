@@ -109,7 +109,7 @@ public class enemy : MonoBehaviour {
 				if(disparo){
 					kamet=kamet+1f*Time.deltaTime;
 					if(kamet>1.5f){
-						pspoder=(GameObject)Instantiate(spoder,new Vector3(transform.position.x-1f,transform.position.y+1.3f,-8),spoder.transform.rotation);
+						pspoder=Instantiate(spoder,new Vector3(transform.position.x-1f,transform.position.y+1.3f,-8),spoder.transform.rotation);
 						kamet=0f;
 						disparo=false;
 						animacion.SetBool ("kameja", false);
@@ -171,7 +171,7 @@ public class enemy : MonoBehaviour {
 				// nothing.
 				accion=Random.value;
 					if(accion>0.9f && !cubrio){
-						pcubriendo=(GameObject)Instantiate(ecubriendo,new Vector3(transform.position.x,transform.position.y,-8),transform.rotation );
+						pcubriendo=Instantiate(ecubriendo,new Vector3(transform.position.x,transform.position.y,-8),transform.rotation );
 						cubrio=true;
 						animacion.SetBool ("cubrio", true);
 					}
@@ -206,7 +206,7 @@ public class enemy : MonoBehaviour {
 						animacion.SetBool ("ataque3", false);
 						animacion.SetBool ("especial", true);
 						aespecial=true;
-						pespecial=(GameObject)Instantiate(especial,new Vector3(transform.position.x-1f,transform.position.y,-8),transform.rotation );
+						pespecial=Instantiate(especial,new Vector3(transform.position.x-1f,transform.position.y,-8),transform.rotation );
 						
 					}
 
@@ -298,7 +298,7 @@ public class enemy : MonoBehaviour {
 			animacion.SetBool ("golpeado", true);
 			golpeado=true;
 			caido=true;
-			pSangrepokita=(GameObject)Instantiate(Sangrepokita, new Vector3(transform.position.x,transform.position.y+2f,-8f), transform.rotation);
+			pSangrepokita=Instantiate(Sangrepokita, new Vector3(transform.position.x,transform.position.y+2f,-8f), transform.rotation);
 			if(game.nivel==0){
 				vida=vida-5f;
 				barravida.vida2=barravida.vida2+5;
