@@ -351,8 +351,8 @@ public class controlador : MonoBehaviour {
 
 
 						//Swipe en x
-						float y = (new Vector3 (Toque.position.x, 0, 0) -new Vector3(PosicionInicial.x,0,0)).magnitude;
-							if (y > SwipMinX) {
+						float x2 = (new Vector3 (Toque.position.x, 0, 0) -new Vector3(PosicionInicial.x,0,0)).magnitude;
+							if (x2 > SwipMinX) {
 							float DireccionSwip = Mathf.Sign (Toque.position.x - PosicionInicial.x);
 							if (DireccionSwip > 0f && poder >50 && !disparo && !corriendo &&!golpe1 && !golpe2 && !golpe3 && !golpe4 && !golpe5 && !caido && !golpeado) {
 									disparo=true;
@@ -365,7 +365,7 @@ public class controlador : MonoBehaviour {
 
 							// A touch short on both axes counts as a tap and advances the combo
 							// 1→2→3→4→1.
-							if(y<SwipMinX && y2<SwipMinY){
+							if(x2<SwipMinX && y2<SwipMinY){
 
 
 								//Saca primer ataque
